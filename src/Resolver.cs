@@ -31,16 +31,16 @@ namespace BinRolloverFix
                     // Returning null lets the runtime raise its usual load failure.
                     return null;
                 }
-                int num = 0;
+                int offset = 0;
                 int length = (int)manifestResourceStream.Length;
                 byte[] buffer = new byte[length];
                 // Read may return fewer bytes than requested, so keep reading until the whole
                 // resource is in the buffer.
                 do
                 {
-                    int num2 = manifestResourceStream.Read(buffer, num, buffer.Length - num);
-                    length -= num2;
-                    num += num2;
+                    int read = manifestResourceStream.Read(buffer, offset, buffer.Length - offset);
+                    length -= read;
+                    offset += read;
                 }
                 while (length > 0);
                 return Assembly.Load(buffer);
