@@ -12,7 +12,7 @@ namespace BinRolloverFix
             // Repeated calls must not attach the handler a second time.
             if (!_loaded)
             {
-                AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(Resolver.OnResolve);
+                AppDomain.CurrentDomain.AssemblyResolve += Resolver.OnResolve;
                 _loaded = true;
             }
         }
